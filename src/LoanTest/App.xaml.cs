@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace LoanTest
+{
+    public partial class App : Application
+    {
+    }
+}
