@@ -25,9 +25,9 @@ namespace LoanCalc
             //月利率、还款月数
             var monthRate = loanInfo.Rate / 12;
             var months = loanInfo.Year * 12;
-            //等额本息：每月 本金*月利率*(1+月利率)^月数/((1+月利率)^月数-1)
+            //等额本息：每月 本金*月利率*(1+月利率)^月数/((1+月利率)^月数-1)，零利率时为 本金/月数
             var pow = Math.Pow(1 + monthRate, months);
-            var installment = principal * monthRate * pow / (pow - 1);
+            var installment = monthRate == 0 ? principal / months : principal * monthRate * pow / (pow - 1);
 
             for (int k = 0; k < months; k++)
             {

@@ -20,6 +20,11 @@ namespace LoanTest.Tests
             Assert.Contains("总利息：35.952万元", result);
             Assert.Contains("每月固定还款：4123元", result);
             Assert.Contains("出租22年零5月可以收回成本", result);
+
+            //零利率：每月还款为本金/月数
+            var zeroRate = new RentModel { LoanRate = 0, RentPerMonth = 0 }.Result;
+            Assert.Contains("每月固定还款：2625元", zeroRate);
+            Assert.Contains("总利息：0万元", zeroRate);
         }
 
         [Fact]
