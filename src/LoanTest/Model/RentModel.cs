@@ -155,7 +155,7 @@ namespace LoanTest.Model
 
                         if (totalRentAmount > saveAmount)
                         {
-                            sb.AppendLine($"出租{Convert.ToDouble(month / 12)}年零{month%12}月可以收回成本");
+                            sb.AppendLine($"出租{month / 12}年零{month%12}月可以收回成本");
                             break;
                         }
                         
