@@ -44,9 +44,9 @@ namespace LoanTest.Annotations
         /// <summary>Read the collection content.</summary>
         Read = 1,
         /// <summary>Modifies the contents of the existing collection.</summary>
-        ModifyExistingContent = 1 << 1 /* 0x0002 */,
+        ModifyExistingContent = 1 << 1,
         /// <summary>Update the collection content, e.g. this method copies some items to the collection.</summary>
-        UpdatedContent = ModifyExistingContent | 4 /* 0x0004 */,
+        UpdatedContent = ModifyExistingContent | 4,
     }
 
     /// <summary>
